@@ -24,11 +24,11 @@ public class PlayerControls : MonoBehaviour
         var moveVector = new Vector3(horizontalInput, 0, 0) * Time.deltaTime * moveSpeed;
         transform.position += moveVector;
 
-        // Vertical speed near zero means resting on a platform (or at a jump's peak), so an
-        // impulse is added each time, giving the constant bounce.
+        // Vertical speed near zero means resting on a platform (or at a jump's peak), so it is set
+        // to one impulse's worth each time, giving the constant bounce at any frame rate.
         if (Mathf.Abs(rigidbody.velocity.y) < 0.001f)
         {
-            rigidbody.AddForce(new Vector2(0f, jumpForce), ForceMode2D.Impulse);
+            rigidbody.velocity = new Vector2(rigidbody.velocity.x, jumpForce / rigidbody.mass);
         }
     }
 }

@@ -76,13 +76,10 @@ public class MonoBehaviour : Component
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) => new() { tag = original.tag, transform = { position = position } };
 }
 
-public enum ForceMode2D { Impulse }
-
 public class Rigidbody2D : Component
 {
     public Vector2 velocity;
-
-    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new(velocity.x + force.x, velocity.y + force.y);
+    public float mass = 1;
 }
 
 public class Collider2D : Component { }
